@@ -1,0 +1,197 @@
+using Coffee_Hub.Models;
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.Mvc;
+
+namespace Coffee_Hub.Controllers
+{
+    public class HomeController : Controller
+    {
+        private IMenuRepository MenuRepo;
+        private IOrderRepository OrderRepo;
+        private IOrderMenuRepository OrderMenuRepo;
+        private IFeedBack FeedBackRepo;
+        private static int success = 0;
+        private static int success1 = 0;
+
+        public HomeController(IMenuRepository obj,IOrderRepository ob1,IOrderMenuRepository ob2,IFeedBack ob3)
+        {
+            MenuRepo = obj;
+            OrderRepo = ob1;
+            OrderMenuRepo = ob2;
+            FeedBackRepo = ob3;
+        }
+
+        public ActionResult Index()
+        {
+            return View();
+        }
+
+        public ActionResult Menu()
+        {
+            return View(MenuRepo.GetAllMenu());
+        }
+        public ActionResult Details()
+        {
+            return View(MenuRepo.GetMenu(int.Parse(Request["detail"])));
+        }
+
+        public ActionResult Locations()
+        {
+            return View();
+        }
+
+        public ActionResult AboutUs()
+        {
+            return View();
+        }
+
+        public ActionResult Login()
+        {
+            return View();
+        }
+        public ActionResult SignUp()
+        {
+            return View();
+        }
+
+        public ActionResult Order()
+        {
+            if (success != 0)
+            {
+                Session["orderSuccessfull"] = 1;
+                Session["OrderId"] = OrderRepo.GetLastOrderId();
+                success = 0;
+            }
+            else
+            {
+                Session["orderSuccessfull"] = 0;
+            }
+            return View(MenuRepo.GetAllMenu());
+        }
+
+        public ActionResult AddOrder(FormCollection form)
+        {
+            order ob = new order();
+            ob.name = form[0];
+            ob.email = form[1];
+            ob.address = form[2];
+            ob.deliver = 0;
+            String[] no = form[3].Split(',');
+            OrderRepo.AddOrder(ob);
+            OrderMenuRepo.AddOrders(no);
+            success = 1;
+            return RedirectToAction("Order");
+        }
+
+        public ActionResult OrderOne()
+        {
+            if (success != 0)
+            {
+                Session["orderSuccessfull"] = 1;
+                success = 0;
+            }
+            else
+            {
+                Session["orderSuccessfull"] = 0;
+            }
+            List<menu> list = new List<menu>();
+            list.Add(MenuRepo.GetMenu(int.Parse(Request["id"])));
+            return View("Order",list);
+        }
+
+        public ActionResult FeedBack()
+        {
+            if (success1 != 0)
+            {
+                Session["feedSuccessfull"] = 1;
+                success1 = 0;
+            }
+            else
+            {
+                Session["feedSuccessfull"] = 0;
+            }
+            return View();
+        }
+
+        public ActionResult AddFeedBack(FeedBack ob)
+        {
+            if(ModelState.IsValid)
+            {
+                FeedBackRepo.Add(ob);
+                success1 = 1;
+                return RedirectToAction("Feedback");
+            }
+            return View("Feedback");
+        }
+
+        public ActionResult Search()
+        {
+            try
+            {
+                List<menu> list = MenuRepo.SearchMenuByName(Request["search"]);
+                if (list.Count != 0)
+                {
+                    return View(list);
+                }
+                else
+                {
+                    throw new Exception();
+                }
+            }
+            catch
+            {
+                try
+                {
+                    int low , high;
+                    low = high = 0; 
+                    String[] range = Request["search"].Split('-');
+                    if (int.Parse(range[0]) < int.Parse(range[1]))
+                    {
+                        low = int.Parse(range[0]);
+                        high = int.Parse(range[1]);
+                    }
+                    else
+                    {
+                        low = int.Parse(range[1]);
+                        high = int.Parse(range[0]);
+                    }
+                    List<menu> list = MenuRepo.SearchMenuByPrice(low, high);
+                    if (list.Count == 0)
+                    {
+                        return View("NoRecord");
+                    }
+                    return View(list);
+                }
+                catch
+                {
+                    return View("NoRecord");
+                }
+            }
+        }
+
+        public JsonResult CheckOrder()
+        {
+            try
+            {
+                int orderId = int.Parse(Request["orderId"]);
+                order menuItem = OrderRepo.SearchOrder(orderId);
+                if(menuItem.deliver == 1)
+                {
+                    return Json(1,JsonRequestBehavior.AllowGet);
+                }
+                else if(menuItem.deliver == 0)
+                {
+                    return Json(0, JsonRequestBehavior.AllowGet);
+                }
+            }
+            catch
+            {
+                return Json(-1, JsonRequestBehavior.AllowGet);
+            }
+            return Json(-1, JsonRequestBehavior.AllowGet);
+        }
+        
+    }
+}

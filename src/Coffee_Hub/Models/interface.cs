@@ -1,0 +1,9 @@
+using System.Web;
+
+namespace Coffee_Hub.Models
+{
+    public interface IFeedBack
+    {
+        void Add(FeedBack ob);
+    }
+}

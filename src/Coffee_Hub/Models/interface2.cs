@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using System.Web;
+
+namespace Coffee_Hub.Models
+{
+    public interface IOrderMenuRepository
+    {
+        void AddOrders(string[] list);
+        List<OrderMenu> GetAllOrders();
+    }
+}
