@@ -23,7 +23,7 @@ namespace Coffee_Hub.Models
         {
             order bo = entity.orders.Where(x => x.Id == id).First();
             bo.deliver = 1;
-            entity.Entry(bo).State = System.Data.EntityState.Modified;
+            entity.Entry(bo).State = System.Data.Entity.EntityState.Modified;
             entity.SaveChanges();
         }
 

@@ -1,0 +1,1 @@
+<%@ Application Inherits="Coffee_Hub.MvcApplication" Language="C#" %>
