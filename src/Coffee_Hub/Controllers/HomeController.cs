@@ -98,6 +98,7 @@ namespace Coffee_Hub.Controllers
             }
             List<menu> list = new List<menu>();
             list.Add(MenuRepo.GetMenu(int.Parse(Request["id"])));
+            ViewData["Before"] = MenuRepo.GetAllMenu().FindIndex(x => x.Id == list[0].Id);
             return View("Order",list);
         }
 
