@@ -8,7 +8,7 @@ namespace Coffee_Hub.Controllers
 {
     public class AdminController : Controller
     {
-        private static int valid = 1;
+        private int valid { get { return (int)(Session["validLogin"] ?? 1); } set { Session["validLogin"] = value; } }
 
         private IMenuRepository menuRepo;
         private IOrderRepository orderRepo;
@@ -98,13 +98,17 @@ namespace Coffee_Hub.Controllers
         [HttpPost]
         public ActionResult AddMenu(menu bo)
         {
+            if (Session["admin"] == null)
+            {
+                return RedirectToAction("Index");
+            }
             menuRepo.AddMenu(bo);
             var file = Request.Files["photo"];
             try
             {
                 if (file != null && file.ContentLength > 0)
                 {
-                    string path = Path.Combine(Server.MapPath("~/Content/Images"), bo.name + Path.GetExtension(file.FileName));
+                    string path = Path.Combine(Server.MapPath("~/Content/Images"), Path.GetFileName(bo.name) + ".jpg");
                     file.SaveAs(path);
                 }
             }

@@ -12,8 +12,8 @@ namespace Coffee_Hub.Controllers
         private IOrderRepository OrderRepo;
         private IOrderMenuRepository OrderMenuRepo;
         private IFeedBack FeedBackRepo;
-        private static int success = 0;
-        private static int success1 = 0;
+        private int success { get { return (int)(Session["success"] ?? 0); } set { Session["success"] = value; } }
+        private int success1 { get { return (int)(Session["success1"] ?? 0); } set { Session["success1"] = value; } }
 
         public HomeController(IMenuRepository obj,IOrderRepository ob1,IOrderMenuRepository ob2,IFeedBack ob3)
         {
