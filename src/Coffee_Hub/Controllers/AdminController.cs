@@ -15,11 +15,11 @@ namespace Coffee_Hub.Controllers
         private IOrderMenuRepository orderMenuRepo;
 
 
-        public AdminController(IMenuRepository obj,IOrderRepository obj1,IOrderMenuRepository obj2)
+        public AdminController(IMenuRepository menuRepository,IOrderRepository orderRepository,IOrderMenuRepository orderMenuRepository)
         {
-            menuRepo = obj;
-            orderRepo = obj1;
-            orderMenuRepo = obj2;
+            menuRepo = menuRepository;
+            orderRepo = orderRepository;
+            orderMenuRepo = orderMenuRepository;
         }
         public ActionResult Index()
         {

@@ -15,12 +15,12 @@ namespace Coffee_Hub.Controllers
         private int success { get { return (int)(Session["success"] ?? 0); } set { Session["success"] = value; } }
         private int success1 { get { return (int)(Session["success1"] ?? 0); } set { Session["success1"] = value; } }
 
-        public HomeController(IMenuRepository obj,IOrderRepository ob1,IOrderMenuRepository ob2,IFeedBack ob3)
+        public HomeController(IMenuRepository menuRepository,IOrderRepository orderRepository,IOrderMenuRepository orderMenuRepository,IFeedBack feedBackRepository)
         {
-            MenuRepo = obj;
-            OrderRepo = ob1;
-            OrderMenuRepo = ob2;
-            FeedBackRepo = ob3;
+            MenuRepo = menuRepository;
+            OrderRepo = orderRepository;
+            OrderMenuRepo = orderMenuRepository;
+            FeedBackRepo = feedBackRepository;
         }
 
         public ActionResult Index()
