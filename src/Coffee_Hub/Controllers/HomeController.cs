@@ -13,7 +13,7 @@ namespace Coffee_Hub.Controllers
         private IOrderMenuRepository OrderMenuRepo;
         private IFeedBack FeedBackRepo;
         private int success { get { return (int)(Session["success"] ?? 0); } set { Session["success"] = value; } }
-        private int success1 { get { return (int)(Session["success1"] ?? 0); } set { Session["success1"] = value; } }
+        private int feedSuccess { get { return (int)(Session["feedSuccess"] ?? 0); } set { Session["feedSuccess"] = value; } }
 
         public HomeController(IMenuRepository menuRepository,IOrderRepository orderRepository,IOrderMenuRepository orderMenuRepository,IFeedBack feedBackRepository)
         {
@@ -78,9 +78,9 @@ namespace Coffee_Hub.Controllers
             ob.email = form[1];
             ob.address = form[2];
             ob.deliver = 0;
-            String[] no = form[3].Split(',');
+            String[] quantities = form[3].Split(',');
             OrderRepo.AddOrder(ob);
-            OrderMenuRepo.AddOrders(no);
+            OrderMenuRepo.AddOrders(quantities);
             success = 1;
             return RedirectToAction("Order");
         }
@@ -104,10 +104,10 @@ namespace Coffee_Hub.Controllers
 
         public ActionResult FeedBack()
         {
-            if (success1 != 0)
+            if (feedSuccess != 0)
             {
                 Session["feedSuccessfull"] = 1;
-                success1 = 0;
+                feedSuccess = 0;
             }
             else
             {
@@ -121,7 +121,7 @@ namespace Coffee_Hub.Controllers
             if(ModelState.IsValid)
             {
                 FeedBackRepo.Add(ob);
-                success1 = 1;
+                feedSuccess = 1;
                 return RedirectToAction("Feedback");
             }
             return View("Feedback");
@@ -177,12 +177,12 @@ namespace Coffee_Hub.Controllers
             try
             {
                 int orderId = int.Parse(Request["orderId"]);
-                order menuItem = OrderRepo.SearchOrder(orderId);
-                if(menuItem.deliver == 1)
+                order order = OrderRepo.SearchOrder(orderId);
+                if(order.deliver == 1)
                 {
                     return Json(1,JsonRequestBehavior.AllowGet);
                 }
-                else if(menuItem.deliver == 0)
+                else if(order.deliver == 0)
                 {
                     return Json(0, JsonRequestBehavior.AllowGet);
                 }
