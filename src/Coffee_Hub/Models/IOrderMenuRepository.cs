@@ -5,7 +5,7 @@ namespace Coffee_Hub.Models
 {
     public interface IOrderMenuRepository
     {
-        void AddOrders(string[] list);
+        void AddOrders(string[] quantities);
         List<OrderMenu> GetAllOrders();
     }
 }

@@ -8,19 +8,19 @@ namespace Coffee_Hub.Models
     {
         private CoffeeHubEntities entity = new CoffeeHubEntities();
 
-        public void AddOrders(string[] list)
+        public void AddOrders(string[] quantities)
         {
-            List<order> order = entity.orders.ToList();
-            int id = order.Last().Id;
-            List<menu> menu = entity.menus.ToList();
+            List<order> orders = entity.orders.ToList();
+            int id = orders.Last().Id;
+            List<menu> menus = entity.menus.ToList();
             int i = 0;
-            foreach (string ob in list)
+            foreach (string ob in quantities)
             {
                 if(int.Parse(ob) != 0)
                 {
                     OrderMenu item = new OrderMenu();
                     item.orderId = id;
-                    item.menuID = menu[i].Id;
+                    item.menuID = menus[i].Id;
                     item.quantity = int.Parse(ob);
                     entity.OrderMenus.Add(item);
                 }
